@@ -1,5 +1,7 @@
 using System;
 using System.Globalization;
+using Android.Content;
+using Com.Microsoft.Informationprotection;
 using com.microsoft.rightsmanagement.mobile.viewer.pcl;
 
 namespace Example
@@ -11,6 +13,11 @@ namespace Example
             PrintStrings();
             AppResources.Culture = new CultureInfo("fr-FR");
             PrintStrings();
+
+            Console.WriteLine("MipLibrary.Init(context): " + MipLibrary.Init(new Context()));
+            Console.WriteLine("MipLibrary.Init(null): " + MipLibrary.Init(null));
+            MipLibrary library = new MipLibrary();
+            Console.WriteLine("new MipLibrary() has a handle: " + (library.Handle != IntPtr.Zero));
         }
 
         private static void PrintStrings()

@@ -1,0 +1,29 @@
+// Stand-in for Java.Lang.Object of Mono.Android: a managed peer that holds the handle of its Java-side object.
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Java.Lang
+{
+    public abstract class Object
+    {
+        protected Object(IntPtr handle, JniHandleOwnership transfer)
+        {
+            SetHandle(handle, transfer);
+        }
+
+        public IntPtr Handle { get; private set; }
+
+        public abstract JniPeerMembers JniPeerMembers { get; }
+
+        protected abstract IntPtr ThresholdClass { get; }
+
+        protected abstract Type ThresholdType { get; }
+
+        // The stand-in's handles are not counted references, so ownership changes nothing.
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            Handle = value;
+        }
+    }
+}
