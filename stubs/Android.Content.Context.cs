@@ -22,16 +22,6 @@ namespace Android.Content
         {
             get { return _members; }
         }
-
-        protected override IntPtr ThresholdClass
-        {
-            get { return _members.JniPeerType.PeerReference.Handle; }
-        }
-
-        protected override Type ThresholdType
-        {
-            get { return _members.ManagedPeerType; }
-        }
     }
 }
 

@@ -16,9 +16,15 @@ namespace Java.Lang
 
         public abstract JniPeerMembers JniPeerMembers { get; }
 
-        protected abstract IntPtr ThresholdClass { get; }
+        protected virtual IntPtr ThresholdClass
+        {
+            get { return JniPeerMembers.JniPeerType.PeerReference.Handle; }
+        }
 
-        protected abstract Type ThresholdType { get; }
+        protected virtual Type ThresholdType
+        {
+            get { return JniPeerMembers.ManagedPeerType; }
+        }
 
         // The stand-in's handles are not counted references, so ownership changes nothing.
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
