@@ -74,7 +74,7 @@ namespace Com.Microsoft.Informationprotection
             {
                 JniArgumentValue* arguments = stackalloc JniArgumentValue[1];
                 // A null context is passed as a null JNI reference.
-                arguments[0] = new JniArgumentValue(context == null ? IntPtr.Zero : ((Java.Lang.Object)context).Handle);
+                arguments[0] = new JniArgumentValue(context == null ? IntPtr.Zero : context.Handle);
                 return _members.StaticMethods.InvokeInt32Method(methodId, arguments);
             }
             finally
